@@ -200,7 +200,7 @@ namespace JYH
 			int x = this.gridView.AutoScrollPosition.X;
 			foreach (Column c in this.gridView.Columns)
 			{
-				TextRenderer.DrawText(e.Graphics, c.Text, this.Font, new Rectangle(x, 0, c.Width, this.Height), this.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				TextRenderer.DrawText(e.Graphics, c.Text, this.Font, new Rectangle(x, 0, c.Width, this.Height), this.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
 				x += c.Width;
 			}
 		}

@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 
 /// <summary>
 /// The stand-in server: StandInServer.exe port dataFolder usersFile.
@@ -52,10 +51,14 @@ public static class StandInServer
 		byte[] body = new byte[0];
 		if (context.Request.HttpMethod != "GET")
 		{
-			NameValueCollection form;
+			NameValueCollection form = new NameValueCollection();
 			using (StreamReader reader = new StreamReader(context.Request.InputStream))
 			{
-				form = HttpUtility.ParseQueryString(reader.ReadToEnd());
+				foreach (string field in reader.ReadToEnd().Split('&'))
+				{
+					string[] parts = (field + "=").Split('=');
+					form[WebUtility.UrlDecode(parts[0])] = WebUtility.UrlDecode(parts[1]);
+				}
 			}
 			string user = form[ResourceStrings.it(-617891710)] + "\t" + form[ResourceStrings.it(-617891587)];
 			bool known = (path == "login") && (Array.IndexOf(File.ReadAllLines(usersFile), user) >= 0);
