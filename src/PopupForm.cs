@@ -145,7 +145,7 @@ namespace JYH.Forms
 		{
 			this.text = title + "  " + info.Time + "  " + info.Text;
 			this.color = color;
-			this.offset = this.Width;
+			this.offset = this.Width - this.moreLabel.Width;
 			this.Invalidate();
 		}
 

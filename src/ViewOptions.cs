@@ -22,6 +22,9 @@ namespace JYH
 		/// </summary>
 		public bool IsDefault { get; set; }
 
+		/// <summary>
+		/// The alert switch that the header's alert item flips.
+		/// </summary>
 		public bool IsVisible { get; set; }
 
 		/// <summary>
