@@ -84,13 +84,28 @@ namespace JYH.Forms
 	}
 
 	/// <summary>
-	/// The alert popup of new flash and news items, each with its source's title and colour.
+	/// The alert popup of new flash and news items, each with its source's title and colour. A
+	/// click on it brings up the main window. The main window is not made its owner, which would
+	/// hide the popup while that window is minimized.
 	/// </summary>
 	public class TipForm : PopupForm
 	{
+		private readonly Form mainForm;
+
 		public TipForm(Form owner)
 		{
-			this.Owner = owner;
+			this.mainForm = owner;
+		}
+
+		protected override void OnClick(EventArgs e)
+		{
+			base.OnClick(e);
+			this.mainForm.Visible = true;
+			if (this.mainForm.WindowState == FormWindowState.Minimized)
+			{
+				this.mainForm.WindowState = FormWindowState.Normal;
+			}
+			this.mainForm.Activate();
 		}
 
 		public void AddItem(HxInfo info, string title, Color color)
