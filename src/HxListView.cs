@@ -111,11 +111,7 @@ namespace JYH
 				this.OverNewHxInfo(this, EventArgs.Empty);
 			}
 			// The lists beside this one may show the same requests, so they are redrawn too.
-			if (this.Parent != null)
-			{
-				this.Parent.Invalidate(true);
-			}
-			this.Invalidate();
+			(this.Parent ?? this).Invalidate(true);
 		}
 
 		/// <summary>
