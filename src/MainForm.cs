@@ -90,9 +90,9 @@ public sealed class MainForm : MainFormBase
 		this.configMenuStrip = this.trayMenu;
 		this.userMenuStrip = this.userMenu;
 		
-		// CreateSubKey opens the key, or creates it if missing, under the machine hive. It throws
-		// without write access to that hive, so the form cannot be built without it.
-		this.settingsKey = Registry.LocalMachine.CreateSubKey(ResourceStrings.it(-617891303));
+		// CreateSubKey opens the key, or creates it if missing, under the current user's hive,
+		// which a user without administrator rights can write.
+		this.settingsKey = Registry.CurrentUser.CreateSubKey(ResourceStrings.it(-617891303));
 		
 		this.viewOptions = new ViewOptions();
 		this.swimForm = new SwimForm();
@@ -866,6 +866,10 @@ public sealed class MainForm : MainFormBase
 		catch
 		{
 			return false;
+		}
+		finally
+		{
+			wc.Dispose();
 		}
 		
 		userName = name;

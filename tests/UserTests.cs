@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using JYH;
 using JYH.Forms;
 using JYH.Tools;
@@ -52,6 +53,8 @@ public class UserTests : TestBase
 			using (MainForm form = Open())
 			{
 				Assert.Equal(shown, Get<SwimForm>(form, "swimForm").Visible);
+				// The user's own hive, which a user without administrator rights can write.
+				Assert.Equal(shown.ToString(), Registry.CurrentUser.OpenSubKey(ResourceStrings.it(-617891303)).GetValue(ResourceStrings.it(-617891328)));
 			}
 		}
 	}
