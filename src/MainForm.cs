@@ -180,7 +180,7 @@ public sealed class MainForm : MainFormBase
 	}
 	
 	/// <summary>
-	/// The chosen alert option becomes an integer in viewOptions.Index, which is then passed to
+	/// The chosen alert option becomes an integer in viewOptions.AlertTime, which is then passed to
 	/// every alert call. The "off" key gives 0. A value matching no key keeps 60.
 	/// </summary>
 	private void LoadAlertInterval()
@@ -211,7 +211,7 @@ public sealed class MainForm : MainFormBase
 		{
 			interval = 60000;
 		}
-		this.viewOptions.Index = interval;
+		this.viewOptions.AlertTime = interval;
 	}
 	
 	/// <summary>
@@ -222,17 +222,17 @@ public sealed class MainForm : MainFormBase
 	{
 		XmlNode alertNode = Config.GetNode(ResourceStrings.it(-617893863));
 		this.viewOptions.IsActive = bool.Parse(Config.GetAttributeValue(alertNode,ResourceStrings.it(-617893874),ResourceStrings.it(-617893883)));
-		this.viewOptions.cw(Config.GetAttributeValue(alertNode, ResourceStrings.it(-617893776), ResourceStrings.it(-617893780)));
+		this.viewOptions.SetAlertSound(Config.GetAttributeValue(alertNode, ResourceStrings.it(-617893776), ResourceStrings.it(-617893780)));
 		LoadAlertInterval();
 		this.viewOptions.IsVisible = bool.Parse(Config.GetAttributeValue(alertNode,ResourceStrings.it(-617890383),ResourceStrings.it(-617893883)));
 		
 		XmlNode flashNode = Config.GetNode(ResourceStrings.it(-617893824));
-		// The flash node's flag becomes IsLocked, and the flash alert handlers check it. The news
-		// node's flag becomes IsDefault, and the news handlers check that.
-		this.viewOptions.IsLocked = bool.Parse(Config.GetAttributeValue(flashNode,ResourceStrings.it(-617893874),ResourceStrings.it(-617893883)));
+		// The flash node's flag becomes IsFlashAlert, and the flash alert handlers check it. The news
+		// node's flag becomes IsNewsAlert, and the news handlers check that.
+		this.viewOptions.IsFlashAlert = bool.Parse(Config.GetAttributeValue(flashNode,ResourceStrings.it(-617893874),ResourceStrings.it(-617893883)));
 		
 		XmlNode newsNode = Config.GetNode(ResourceStrings.it(-617892947));
-		this.viewOptions.IsDefault = bool.Parse(Config.GetAttributeValue(newsNode,ResourceStrings.it(-617893874),ResourceStrings.it(-617893883)));			
+		this.viewOptions.IsNewsAlert = bool.Parse(Config.GetAttributeValue(newsNode,ResourceStrings.it(-617893874),ResourceStrings.it(-617893883)));			
 	}
 	
 	/// <summary>
@@ -482,15 +482,15 @@ public sealed class MainForm : MainFormBase
 	}
 	
 	/// <summary>
-	/// Flash alerts need both the global switch (IsActive) and the flash flag (IsLocked).
+	/// Flash alerts need both the global switch (IsActive) and the flash flag (IsFlashAlert).
 	/// </summary>
 	private void OnFlashOverNewInfo(object sender,EventArgs e)
 	{
-		if (!(this.viewOptions.IsActive && this.viewOptions.IsLocked))
+		if (!(this.viewOptions.IsActive && this.viewOptions.IsFlashAlert))
 		{
 			return;
 		}
-		this.tipForm.PlayAlert(this.viewOptions.Index,this.viewOptions.cw());
+		this.tipForm.PlayAlert(this.viewOptions.AlertTime,this.viewOptions.GetAlertSound());
 	}
 	
 	/// <summary>
@@ -501,7 +501,7 @@ public sealed class MainForm : MainFormBase
 	{
 		this.swimForm.SetHxInfo(info,title,color);
 		
-		if (!(this.viewOptions.IsActive && this.viewOptions.IsLocked))
+		if (!(this.viewOptions.IsActive && this.viewOptions.IsFlashAlert))
 		{
 			return;
 		}
@@ -510,18 +510,18 @@ public sealed class MainForm : MainFormBase
 	
 	private void OnNewsOverNewInfo(object sender,EventArgs e)
 	{
-		if (!(this.viewOptions.IsActive && this.viewOptions.IsDefault))
+		if (!(this.viewOptions.IsActive && this.viewOptions.IsNewsAlert))
 		{
 			return;
 		}
-		this.tipForm.PlayAlert(this.viewOptions.Index,this.viewOptions.cw());
+		this.tipForm.PlayAlert(this.viewOptions.AlertTime,this.viewOptions.GetAlertSound());
 	}
 	
 	private void OnNewsNewInfo(HxInfo info,string title,Color color)
 	{
 		this.swimForm.SetHxInfo(info,title,color);
 		
-		if (!(this.viewOptions.IsActive && this.viewOptions.IsDefault))
+		if (!(this.viewOptions.IsActive && this.viewOptions.IsNewsAlert))
 		{
 			return;
 		}
@@ -816,7 +816,7 @@ public sealed class MainForm : MainFormBase
 		{
 			return;
 		}
-		this.calendarPopup.ax(this.viewOptions.Index,this.viewOptions.cw());
+		this.calendarPopup.ax(this.viewOptions.AlertTime,this.viewOptions.GetAlertSound());
 	}
 	
 	private void OnCalendarNewInfo(string c)

@@ -5,7 +5,7 @@ namespace JYH
 	/// </summary>
 	public class ViewOptions
 	{
-		private string alertValue;
+		private string alertSound;
 
 		/// <summary>
 		/// Alerts are on.
@@ -15,12 +15,12 @@ namespace JYH
 		/// <summary>
 		/// Flash items alert.
 		/// </summary>
-		public bool IsLocked { get; set; }
+		public bool IsFlashAlert { get; set; }
 
 		/// <summary>
 		/// News items alert.
 		/// </summary>
-		public bool IsDefault { get; set; }
+		public bool IsNewsAlert { get; set; }
 
 		/// <summary>
 		/// The alert switch that the header's alert item flips.
@@ -30,19 +30,19 @@ namespace JYH
 		/// <summary>
 		/// How long an alert shows, in milliseconds.
 		/// </summary>
-		public int Index { get; set; }
+		public int AlertTime { get; set; }
 
 		/// <summary>
-		/// Sets the alert value of the settings: the sound file an alert plays.
+		/// Sets the sound file an alert plays, from the settings.
 		/// </summary>
-		public void cw(string value)
+		public void SetAlertSound(string value)
 		{
-			this.alertValue = value;
+			this.alertSound = value;
 		}
 
-		public string cw()
+		public string GetAlertSound()
 		{
-			return this.alertValue;
+			return this.alertSound;
 		}
 	}
 }

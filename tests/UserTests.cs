@@ -19,7 +19,7 @@ public class UserTests : TestBase
 			HxListView flashList = Get<HxListView>(form, "flashList");
 			SwimForm swim = Get<SwimForm>(form, "swimForm");
 			TipForm tip = Get<TipForm>(form, "tipForm");
-			Get<ViewOptions>(form, "viewOptions").Index = 100;
+			Get<ViewOptions>(form, "viewOptions").AlertTime = 100;
 			WriteData("feeds/Live_KX.txt", Live, "2026-12-13 09:50\tOil extends gains\t");
 			flashList.OnRefresh();
 			Assert.Contains("Oil extends gains", Get<string>(swim, "text"));
@@ -29,7 +29,7 @@ public class UserTests : TestBase
 			Pump();
 			Assert.False(tip.Visible);
 
-			Get<ViewOptions>(form, "viewOptions").IsLocked = false;
+			Get<ViewOptions>(form, "viewOptions").IsFlashAlert = false;
 			WriteData("feeds/Live_KX.txt", Live, "2026-12-13 09:50\tOil extends gains\t", "2026-12-13 09:55\tOil falls back\t");
 			flashList.OnRefresh();
 			Assert.Contains("Oil falls back", Get<string>(swim, "text"));
