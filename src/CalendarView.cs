@@ -21,7 +21,7 @@ namespace JYH.Calendar
 		private static readonly int[] widths = { 70, 330, 90, 90, 90 };
 		private readonly Timer timer = new Timer();
 		private List<string[]> events;
-		private int spTime;
+		private int refreshSeconds;
 
 		/// <summary>
 		/// Raised with a line for each event whose actual value was published since the last fetch.
@@ -45,15 +45,15 @@ namespace JYH.Calendar
 		/// <summary>
 		/// The refresh period in seconds; 0 means none.
 		/// </summary>
-		public int SpTime
+		public int RefreshSeconds
 		{
 			get
 			{
-				return this.spTime;
+				return this.refreshSeconds;
 			}
 			set
 			{
-				this.spTime = value;
+				this.refreshSeconds = value;
 				this.timer.Enabled = value > 0;
 				if (value > 0)
 				{
@@ -124,18 +124,13 @@ namespace JYH.Calendar
 	}
 
 	/// <summary>
-	/// The calendar's alert popup: ax(c) adds a line, ax(time, value) shows it like TipForm.
+	/// The calendar's alert popup: AddItem adds a line, and PlayAlert shows it like TipForm.
 	/// </summary>
 	public class CalendarPopupForm : PopupForm
 	{
-		public void ax(string c)
+		public void AddItem(string text)
 		{
-			AddLine(c, this.ForeColor);
-		}
-
-		public void ax(int time, string value)
-		{
-			PlayAlert(time, value);
+			AddLine(text, this.ForeColor);
 		}
 	}
 }

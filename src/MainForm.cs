@@ -772,7 +772,7 @@ public sealed class MainForm : MainFormBase
 	}
 
 	/// <summary>
-	/// Calendar steps go to calendarView.SpTime: 300, 420, 600, 900 or 1200. "Off" gives 0, and an
+	/// Calendar steps go to calendarView.RefreshSeconds: 300, 420, 600, 900 or 1200. "Off" gives 0, and an
 	/// unmatched value keeps 60.
 	/// </summary>
 	private void ApplyCalendarInterval()
@@ -804,7 +804,7 @@ public sealed class MainForm : MainFormBase
 		{
 			interval = 1200;
 		}
-		this.calendarView.SpTime = interval;
+		this.calendarView.RefreshSeconds = interval;
 	}
 	
 	/// <summary>
@@ -816,7 +816,7 @@ public sealed class MainForm : MainFormBase
 		{
 			return;
 		}
-		this.calendarPopup.ax(this.viewOptions.AlertTime,this.viewOptions.GetAlertSound());
+		this.calendarPopup.PlayAlert(this.viewOptions.AlertTime,this.viewOptions.GetAlertSound());
 	}
 	
 	private void OnCalendarNewInfo(string c)
@@ -825,7 +825,7 @@ public sealed class MainForm : MainFormBase
 		{
 			return;
 		}
-		this.calendarPopup.ax(c);
+		this.calendarPopup.AddItem(c);
 	}
 	
 	/// <summary>
@@ -1565,7 +1565,7 @@ public sealed class MainForm : MainFormBase
 		this.calendarView.Name = ResourceStrings.it(-617896242);
 		this.calendarView.Padding = new Padding(0, 5, 0, 0);
 		this.calendarView.Size = new Size(89, 359);
-		this.calendarView.SpTime = 0;
+		this.calendarView.RefreshSeconds = 0;
 		this.calendarView.TabIndex = 9;
 		this.calendarView.Text = ResourceStrings.it(-617896387);
 
