@@ -53,7 +53,7 @@ namespace JYH.Tools
 	/// <summary>
 	/// Images that the program draws itself.
 	/// </summary>
-	public static class Resources2
+	public static class Resources
 	{
 		private static Image icon;
 

@@ -1122,7 +1122,7 @@ public sealed class MainForm : MainFormBase
 	{
 		// Draws the icon 10 pixels from the left and bottom edges. For example, a grid of Height
 		// 302 with a 32-pixel icon gives Top = 302 - 32 - 10 = 260.
-		e.Graphics.DrawImage(Resources2.GetIconImage(),new Rectangle(10, quoteGrid.Height - Resources2.GetIconImage().Height - 10, Resources2.GetIconImage().Width,Resources2.GetIconImage().Height));
+		e.Graphics.DrawImage(Resources.GetIconImage(),new Rectangle(10, quoteGrid.Height - Resources.GetIconImage().Height - 10, Resources.GetIconImage().Width,Resources.GetIconImage().Height));
 	}
 			
 	private void OnExitClick(object sender,EventArgs e)
