@@ -1079,12 +1079,12 @@ public sealed class MainForm : MainFormBase
 	/// </summary>
 	private void OnTacticsClickMinute(System.String s, System.String type,System.String format)
 	{
-		Rectangle ramain = this.tacticsView.RectangleToScreen(this.tacticsView.ClientRectangle);
+		Rectangle viewBounds = this.tacticsView.RectangleToScreen(this.tacticsView.ClientRectangle);
 		if (type == ResourceStrings.it(-617896495))
 		{
 			InvestingForm investing = new InvestingForm(s, format);
-			investing.Left = ramain.Left + (int)((ramain.Width - investing.Width) / 2f);
-			investing.Top = ramain.Top + (int)((ramain.Height - investing.Height) / 2f);
+			investing.Left = viewBounds.Left + (int)((viewBounds.Width - investing.Width) / 2f);
+			investing.Top = viewBounds.Top + (int)((viewBounds.Height - investing.Height) / 2f);
 			investing.ShowDialog();
 			investing.Dispose();
 		}
@@ -1093,16 +1093,16 @@ public sealed class MainForm : MainFormBase
 			if (s.Contains(ResourceStrings.it(-617896670)))
 			{
 				FxStreetOneForm fxStreetOne = new FxStreetOneForm(s, format);
-				fxStreetOne.Left = ramain.Left + (int)((ramain.Width - fxStreetOne.Width) / 2f);
-				fxStreetOne.Top = ramain.Top + (int)((ramain.Height - fxStreetOne.Height) / 2f);
+				fxStreetOne.Left = viewBounds.Left + (int)((viewBounds.Width - fxStreetOne.Width) / 2f);
+				fxStreetOne.Top = viewBounds.Top + (int)((viewBounds.Height - fxStreetOne.Height) / 2f);
 				fxStreetOne.ShowDialog();
 				fxStreetOne.Dispose();
 			}
 			else
 			{
 				FxStreetForm fxStreet = new FxStreetForm(s, format);						
-				fxStreet.Left = ramain.Left + (int)((ramain.Width - fxStreet.Width) / 2f);
-				fxStreet.Top = ramain.Top + (int)((ramain.Height - fxStreet.Height) / 2f);
+				fxStreet.Left = viewBounds.Left + (int)((viewBounds.Width - fxStreet.Width) / 2f);
+				fxStreet.Top = viewBounds.Top + (int)((viewBounds.Height - fxStreet.Height) / 2f);
 				fxStreet.ShowDialog();
 				fxStreet.Dispose();
 			}
@@ -1110,8 +1110,8 @@ public sealed class MainForm : MainFormBase
 		else if (type == ResourceStrings.it(-617896656))
 		{
 			DailyFxForm dailyFx = new DailyFxForm(s, format);
-			dailyFx.Left = ramain.Left + (int)((ramain.Width - dailyFx.Width) / 2f);
-			dailyFx.Top = ramain.Top + (int)((ramain.Height - dailyFx.Height) / 2f);
+			dailyFx.Left = viewBounds.Left + (int)((viewBounds.Width - dailyFx.Width) / 2f);
+			dailyFx.Top = viewBounds.Top + (int)((viewBounds.Height - dailyFx.Height) / 2f);
 			dailyFx.ShowDialog();
 			dailyFx.Dispose();
 		}
