@@ -448,7 +448,7 @@ public sealed class MainForm : MainFormBase
 		{
 			interval = 30000;
 		}
-		this.flashList.SetRefreshInterval((double) interval);
+		this.flashList.SetRefreshInterval(interval);
 	}
 	
 	/// <summary>
@@ -478,7 +478,7 @@ public sealed class MainForm : MainFormBase
 		{
 			interval = 600000;
 		}
-		this.newsList.SetRefreshInterval((double) interval);
+		this.newsList.SetRefreshInterval(interval);
 	}
 	
 	/// <summary>
@@ -686,7 +686,7 @@ public sealed class MainForm : MainFormBase
 			{
 				continue;
 			}
-			kvp.Value.SetRefreshInterval((double) interval);
+			kvp.Value.SetRefreshInterval(interval);
 		}
 	}
 	
@@ -1083,8 +1083,8 @@ public sealed class MainForm : MainFormBase
 		if (type == ResourceStrings.it(-617896495))
 		{
 			InvestingForm investing = new InvestingForm(s, format);
-			investing.Left = viewBounds.Left + (int)((viewBounds.Width - investing.Width) / 2f);
-			investing.Top = viewBounds.Top + (int)((viewBounds.Height - investing.Height) / 2f);
+			investing.Left = viewBounds.Left + (viewBounds.Width - investing.Width) / 2;
+			investing.Top = viewBounds.Top + (viewBounds.Height - investing.Height) / 2;
 			investing.ShowDialog();
 			investing.Dispose();
 		}
@@ -1093,16 +1093,16 @@ public sealed class MainForm : MainFormBase
 			if (s.Contains(ResourceStrings.it(-617896670)))
 			{
 				FxStreetOneForm fxStreetOne = new FxStreetOneForm(s, format);
-				fxStreetOne.Left = viewBounds.Left + (int)((viewBounds.Width - fxStreetOne.Width) / 2f);
-				fxStreetOne.Top = viewBounds.Top + (int)((viewBounds.Height - fxStreetOne.Height) / 2f);
+				fxStreetOne.Left = viewBounds.Left + (viewBounds.Width - fxStreetOne.Width) / 2;
+				fxStreetOne.Top = viewBounds.Top + (viewBounds.Height - fxStreetOne.Height) / 2;
 				fxStreetOne.ShowDialog();
 				fxStreetOne.Dispose();
 			}
 			else
 			{
 				FxStreetForm fxStreet = new FxStreetForm(s, format);						
-				fxStreet.Left = viewBounds.Left + (int)((viewBounds.Width - fxStreet.Width) / 2f);
-				fxStreet.Top = viewBounds.Top + (int)((viewBounds.Height - fxStreet.Height) / 2f);
+				fxStreet.Left = viewBounds.Left + (viewBounds.Width - fxStreet.Width) / 2;
+				fxStreet.Top = viewBounds.Top + (viewBounds.Height - fxStreet.Height) / 2;
 				fxStreet.ShowDialog();
 				fxStreet.Dispose();
 			}
@@ -1110,8 +1110,8 @@ public sealed class MainForm : MainFormBase
 		else if (type == ResourceStrings.it(-617896656))
 		{
 			DailyFxForm dailyFx = new DailyFxForm(s, format);
-			dailyFx.Left = viewBounds.Left + (int)((viewBounds.Width - dailyFx.Width) / 2f);
-			dailyFx.Top = viewBounds.Top + (int)((viewBounds.Height - dailyFx.Height) / 2f);
+			dailyFx.Left = viewBounds.Left + (viewBounds.Width - dailyFx.Width) / 2;
+			dailyFx.Top = viewBounds.Top + (viewBounds.Height - dailyFx.Height) / 2;
 			dailyFx.ShowDialog();
 			dailyFx.Dispose();
 		}
