@@ -27,10 +27,10 @@ public sealed class MainForm : MainFormBase
 	private SwimForm swimForm;
 	private ViewOptions viewOptions;
 	private RegistryKey settingsKey;
-	private SortedDictionary<System.String, HxListView> flashViews;
+	private SortedDictionary<string, HxListView> flashViews;
 	private HxListView flashList;
 	private HxListView newsList;
-	private SortedDictionary<System.String, HxListView> commentViews;
+	private SortedDictionary<string, HxListView> commentViews;
 	private IContainer components;
 	private Panel quotePanel;
 	private Panel flashPanel;
@@ -103,7 +103,7 @@ public sealed class MainForm : MainFormBase
 		
 		// Designer positions and sizes of the views are dropped here. Every view is docked to
 		// fill, so BringToFront alone decides which one shows.
-		foreach (System.Windows.Forms.Control c in this.mainPanel.Controls)
+		foreach (Control c in this.mainPanel.Controls)
 		{
 			c.Dock = DockStyle.Fill;
 		}
@@ -241,7 +241,7 @@ public sealed class MainForm : MainFormBase
 	/// </summary>
 	private void InitFlashViews()
 	{
-		this.flashViews = new SortedDictionary<System.String, HxListView>();
+		this.flashViews = new SortedDictionary<string, HxListView>();
 		
 		this.flashTitleBar.AddTitle(new Title(ResourceStrings.it(-617890400),ResourceStrings.it(-617890413),true));
 
@@ -274,7 +274,7 @@ public sealed class MainForm : MainFormBase
 		this.flashContentPanel.Controls.Add(this.newsList);
 		this.flashViews.Add(ResourceStrings.it(-617890426),this.newsList);
 		this.newsList.NewHxInfo += new NewHxInfoEventHandler(OnNewsNewInfo);
-		this.newsList.OverNewHxInfo += new System.EventHandler(OnNewsOverNewInfo);
+		this.newsList.OverNewHxInfo += new EventHandler(OnNewsOverNewInfo);
 		
 		this.flashSourceMenu.Items.Add(new ToolStripMenuItem(ResourceStrings.it(-617890305),null,OnFlashSourceClick));
 		this.flashSourceMenu.Items.Add(new ToolStripMenuItem(ResourceStrings.it(-617890325),null,OnFlashSourceClick));
@@ -559,7 +559,7 @@ public sealed class MainForm : MainFormBase
 		this.commentTitleBar.AddTitle(new Title(ResourceStrings.it(-617890604),ResourceStrings.it(-617890621),false));
 		this.commentTitleBar.AddTitle(new Title(ResourceStrings.it(-617890753),ResourceStrings.it(-617890774),false));
 		
-		this.commentViews = new SortedDictionary<System.String, HxListView>();
+		this.commentViews = new SortedDictionary<string, HxListView>();
 		
 		HxListView allList = new HxListView();
 		allList.Dock = DockStyle.Fill;
@@ -680,7 +680,7 @@ public sealed class MainForm : MainFormBase
 			interval = 1200000;
 		}
 		
-		foreach (KeyValuePair<System.String, HxListView> kvp in this.commentViews)
+		foreach (KeyValuePair<string, HxListView> kvp in this.commentViews)
 		{
 			if (kvp.Key == ResourceStrings.it(-617890413))
 			{
@@ -843,11 +843,11 @@ public sealed class MainForm : MainFormBase
 		
 		WebClient wc = new WebClient();
 		
-		string name = Config.GetAttributeValue(node,ResourceStrings.it(-617891507),System.String.Empty);
+		string name = Config.GetAttributeValue(node,ResourceStrings.it(-617891507),string.Empty);
 		
 		System.Collections.Specialized.NameValueCollection data = new System.Collections.Specialized.NameValueCollection();
 		data.Add(ResourceStrings.it(-617891710),name);
-		data.Add(ResourceStrings.it(-617891587),Config.GetAttributeValue(node,ResourceStrings.it(-617891652),System.String.Empty));
+		data.Add(ResourceStrings.it(-617891587),Config.GetAttributeValue(node,ResourceStrings.it(-617891652),string.Empty));
 		data.Add(ResourceStrings.it(-617891995), ResourceStrings.it(-617891604));
 		data.Add(ResourceStrings.it(-617891624), ResourceStrings.it(-617893816));
 		data.Add(ResourceStrings.it(-617891627), ResourceStrings.it(-617893816));
@@ -857,7 +857,7 @@ public sealed class MainForm : MainFormBase
 			byte[] response = wc.UploadValues(ResourceStrings.it(-617891644),ResourceStrings.it(-617892141),data);
 			// Encoding.Default is the machine's ANSI code page, so the marker check assumes the
 			// reply uses that code page.
-			System.String str = Encoding.Default.GetString(response);
+			string str = Encoding.Default.GetString(response);
 			if (!str.Contains(ResourceStrings.it(-617891826)))
 			{
 				return false;
@@ -908,7 +908,7 @@ public sealed class MainForm : MainFormBase
 		// The row key column matches the first column's field, so each name in Rows selects one
 		// data row.
 		this.quoteGrid.RowHandle = ResourceStrings.it(-617897812);
-		this.quoteGrid.Rows = new List<System.String>(new System.String[] {ResourceStrings.it(-617897059),ResourceStrings.it(-617897076),ResourceStrings.it(-617896961),ResourceStrings.it(-617896978),ResourceStrings.it(-617896999),ResourceStrings.it(-617897016),ResourceStrings.it(-617897157),ResourceStrings.it(-617897174),ResourceStrings.it(-617897189),ResourceStrings.it(-617897206),ResourceStrings.it(-617897211),ResourceStrings.it(-617897100)});
+		this.quoteGrid.Rows = new List<string>(new string[] {ResourceStrings.it(-617897059),ResourceStrings.it(-617897076),ResourceStrings.it(-617896961),ResourceStrings.it(-617896978),ResourceStrings.it(-617896999),ResourceStrings.it(-617897016),ResourceStrings.it(-617897157),ResourceStrings.it(-617897174),ResourceStrings.it(-617897189),ResourceStrings.it(-617897206),ResourceStrings.it(-617897211),ResourceStrings.it(-617897100)});
 		
 		this.quoteGrid.BindRequestData(fx678);
 		this.quoteGrid.OnRefresh();
@@ -922,19 +922,19 @@ public sealed class MainForm : MainFormBase
 		
 		this.calendarView.OnRefresh();
 		this.calendarView.NewHxInfo += new NewInfoEventHandler(OnCalendarNewInfo);
-		this.calendarView.OverNewHxInfo += new System.EventHandler(OnCalendarOverNewInfo);
+		this.calendarView.OverNewHxInfo += new EventHandler(OnCalendarOverNewInfo);
 					
 		ApplyRefreshIntervals();
 
 
 		//其他web
-		this.flashHeaderBrowser.Url = new System.Uri(ResourceStrings.it(-617897113) + DateTime.Now.Ticks.ToString());
+		this.flashHeaderBrowser.Url = new Uri(ResourceStrings.it(-617897113) + DateTime.Now.Ticks.ToString());
 		// The current tick count makes each load's address differ from the last.
-		this.commentHeaderBrowser.Url = new System.Uri(ResourceStrings.it(-617897113) + DateTime.Now.Ticks.ToString());
-		this.ownCommentHeaderBrowser.Url = new System.Uri(ResourceStrings.it(-617897113) + DateTime.Now.Ticks.ToString());
+		this.commentHeaderBrowser.Url = new Uri(ResourceStrings.it(-617897113) + DateTime.Now.Ticks.ToString());
+		this.ownCommentHeaderBrowser.Url = new Uri(ResourceStrings.it(-617897113) + DateTime.Now.Ticks.ToString());
 
-		this.quoteBrowser.Url = new System.Uri(ResourceStrings.it(-617897302) + DateTime.Now.Ticks.ToString());
-		this.hiddenBrowser.Url = new System.Uri(ResourceStrings.it(-617897223));
+		this.quoteBrowser.Url = new Uri(ResourceStrings.it(-617897302) + DateTime.Now.Ticks.ToString());
+		this.hiddenBrowser.Url = new Uri(ResourceStrings.it(-617897223));
 		
 		// 用户登录
 		if (!TryAutoLogin())
@@ -959,7 +959,7 @@ public sealed class MainForm : MainFormBase
 	/// Dispatches the base form's selection keys. Keys that open links swallow launch errors so a
 	/// missing browser does not crash the app.
 	/// </summary>
-	private void OnSelectComplete(System.String key)
+	private void OnSelectComplete(string key)
 	{
 		if (key == ResourceStrings.it(-617897259))
 		{
@@ -1077,7 +1077,7 @@ public sealed class MainForm : MainFormBase
 	/// forms are not disposed when closed, so each one is disposed by hand. Types that match no
 	/// branch do nothing.
 	/// </summary>
-	private void OnTacticsClickMinute(System.String s, System.String type,System.String format)
+	private void OnTacticsClickMinute(string s, string type,string format)
 	{
 		Rectangle viewBounds = this.tacticsView.RectangleToScreen(this.tacticsView.ClientRectangle);
 		if (type == ResourceStrings.it(-617896495))
@@ -1239,7 +1239,7 @@ public sealed class MainForm : MainFormBase
 	{
 	}
 	
-	private void OpenUrl(System.String url)
+	private void OpenUrl(string url)
 	{
 		try
 		{
@@ -1247,14 +1247,14 @@ public sealed class MainForm : MainFormBase
 			// opens. When the pattern matches, group 1 is the program launched with the URL.
 			// Otherwise the shell opens the URL.
 			RegistryKey rk = Registry.ClassesRoot.OpenSubKey(ResourceStrings.it(-617896628));
-			System.String strValue = rk.GetValue(System.String.Empty).ToString();
+			string strValue = rk.GetValue(string.Empty).ToString();
 
 			string pattern = ResourceStrings.it(-617896785);
 			
 			Regex regex = new Regex(pattern);
 			MatchCollection matches = regex.Matches(strValue);
 			
-			System.String path = System.String.Empty;
+			string path = string.Empty;
 			if (matches.Count > 0)
 			{
 				path = matches[0].Groups[1].Value;//这就是软件的绝对路径
