@@ -1040,8 +1040,7 @@ public sealed class MainForm : MainFormBase
 			{						
 				using (LoginForm login = new LoginForm())
 				{
-					DialogResult d = login.ShowDialog();
-					if (d == DialogResult.Retry)
+					if (login.ShowDialog() == DialogResult.Retry)
 					{
 						this.userName = login.userNameBox.Text.Trim();
 						this.Invalidate();
